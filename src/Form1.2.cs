@@ -16,9 +16,7 @@ namespace RD232H_Utility
 		/// Static flags without volatile or locks; reads from other threads may not see a write
 		/// promptly, so changes to these need care when shared across threads.
 		/// </summary>
-		public static bool bRunThread = false;
 		public static bool bStopReceive = false;
-		public static bool bRunState = false;
 		/// <summary>
 		/// Delegate shape for Control.Invoke, letting background threads change a control's colour
 		/// on the UI thread.

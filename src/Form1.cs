@@ -16,7 +16,81 @@ namespace RD232H_Utility
         #region 宣告
         public static bool bRunThread = false;      //exit the read thread
         public static bool bRunState = false;       //0: close test / stop 1: runtest
+        byte[] sendInsideparameters = new byte[32];     //frame written by button3
+        byte[] R_SettingParameter = new byte[32];       //settings read from the module
+        string str_ProductID = "";                      //product ID after '-' in the module name
+        int timermode = 0;      //0: idle 2: read module 4: test item 5: write parameters 6: firmware
+        int bmode = 0;          //2: setting answer 4: test packet
+        int readbuff = 0;       //bytes the answer must hold
+        int Time_counter = 0, Time_counter2 = 0;
+        bool b_productparameter = false, CommunicationReady = false, b_openFile_OK = false, b_updateing = false;
+        int TestMode = 0;       //0: master 1: slave
+        uint ReadTimeOute, TestCounter, TestIndex, ParameterIndex, TestTimeOut;
+        uint rcvcount, sendcount, rcvfailcount, sendfailcount;
+        AutoResetEvent _pauseEvent = new AutoResetEvent(false);
+        int UpDate_Line = 0;
+        float decimalTransfor;
+        string[] UpDate_Date;
+        byte[][] byte_UpDate_Date;
+        // The far module returns a packet unchanged, so each Recv array holds its Send array's bytes.
+        static byte[] TestDataBaseSend1 = TestData(0x00, 1), TestDataBaseRecv1 = TestData(0x00, 1);
+        static byte[] TestDataBaseSend2 = TestData(0x91, -1), TestDataBaseRecv2 = TestData(0x91, -1);
         #endregion
+
+        #region Messages
+        string ErrorGID = "GID must be 4 hex digits";
+        string ErrorSID = "SID must be 2 hex digits";
+        string WorkFreqNG = "Working Frequency NG";
+        string WorkFreqOver = "Working Frequency out of the product's band";
+        string TransferFreqCheck = "The serial baud rate is above the air rate. Continue?";
+        string TransferFreqOver = "Transfer Rate Over";
+        string ModeLen0 = "Mode length must be 4 or more";
+        string ModeLen1 = "Mode length must be 19 or less";
+        string WriteParTimeOut = "Write Parameters Time Out";
+        string CoomportNotOpen = "COM port is not open";
+        string TestingString = "Testing...";
+        string DataSetNG = "Data Setting NG";
+        string CloseTestMode = "Close Test Mode";
+        string CommNGNoTesting = "Communication is not ready, do not test";
+        string TestingFreqNG = "This test item is not in the module's frequency band";
+        string FileNameError = "Unknown product, the file name cannot be checked";
+        string FileEndError = "The file does not end with an end-of-file record";
+        string FileTypeError = "The file is not for this product";
+        string FileNotSelect = "No file selected";
+        string ReadingNotChange = "Reading the module, try again later";
+        string UpdateDataError = "Update data error: odd number of hex digits";
+        #endregion
+
+        public Form1()
+        {
+            InitializeComponent();
+            SFORM.DataSource = SettingList(1, "8N1", "8E1");
+            SCRC.DataSource = SettingList(1, "Off", "On");
+            SBAUDRATE.DataSource = SettingList(4, "1200", "2400", "4800", "9600", "19200", "38400", "57600", "115200");
+            STRATE.DataSource = SettingList(3, "1200", "2400", "4800", "9600", "19200", "38400", "57600", "115200");
+            SWorkM.DataSource = SettingList(2, "Transparent", "Fixed", "Broadcast", "Custom");
+            STXP.DataSource = SettingList(3, "Level 0", "Level 1", "Level 2", "Level 3", "Level 4", "Level 5", "Level 6", "Level 7");
+            TESTDATA.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Items for a setting combo: the value of item i is i as a bit string of the given width.
+        /// </summary>
+        private static List<cboDataList> SettingList(int bits, params string[] names)
+        {
+            List<cboDataList> list = new List<cboDataList>();
+            for (int i = 0; i < names.Length; i++)
+                list.Add(new cboDataList { cbo_Name = names[i], cbo_Value = Convert.ToString(i, 2).PadLeft(bits, '0') });
+            return list;
+        }
+
+        private static byte[] TestData(int first, int step)
+        {
+            byte[] data = new byte[146];
+            for (int i = 0; i < data.Length; i++)
+                data[i] = (byte)(first + step * i);
+            return data;
+        }
 
         #region  Write parameters
 
@@ -638,6 +712,30 @@ namespace RD232H_Utility
         /// These helpers marshal text updates from the test thread onto the UI thread through
         /// Invoke.
         /// </summary>
+        private void UpdateControl(Control c, string str)
+        {
+            if (this.InvokeRequired)
+            {
+                UpdateControlCallback d = new UpdateControlCallback(UpdateControl);
+                this.Invoke(d, new object[] { c, str });
+            }
+            else
+            {
+                c.Text = str;
+            }
+        }
+        private void UpdateMSGCOLOR(Control c, Color RGB)
+        {
+            if (this.InvokeRequired)
+            {
+                UpdateColorCallback d = new UpdateColorCallback(UpdateMSGCOLOR);
+                this.Invoke(d, new object[] { c, RGB });
+            }
+            else
+            {
+                c.BackColor = RGB;
+            }
+        }
         private void Losspacket(Control LossPacket,string str)
         {
             if (this.InvokeRequired)
