@@ -180,6 +180,7 @@ namespace RD232H_Utility
 			this.OPEN.Size = new System.Drawing.Size(70, 23);
 			this.OPEN.TabIndex = 7;
 			this.OPEN.Text = "OPEN";
+			this.OPEN.Click += new System.EventHandler(this.OPEN_Click);
 			// 
 			// SMSG
 			// 
@@ -826,6 +827,7 @@ namespace RD232H_Utility
 			// timer1
 			// 
 			this.timer1.Interval = 100;
+			this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
 			// 
 			// timer2
 			// 

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Threading;
 using System.Globalization;
 using System.Resources;
+using System.Text;
 
 namespace RD232H_Utility
 {
@@ -59,6 +60,7 @@ namespace RD232H_Utility
         string FileNotSelect = "No file selected";
         string ReadingNotChange = "Reading the module, try again later";
         string UpdateDataError = "Update data error: odd number of hex digits";
+        string ComportOpenNG = "Cannot open ";
         #endregion
 
         public Form1()
@@ -516,6 +518,87 @@ namespace RD232H_Utility
             catch
             {
                 
+            }
+        }
+        #endregion
+        #region OPEN Button
+        /// <summary>
+        /// Opens the port chosen above and reads the module (timermode 2), or closes it.
+        /// </summary>
+        private void OPEN_Click(object sender, EventArgs e)
+        {
+            if (serialport1.IsOpen)
+            {
+                timer1.Enabled = false;
+                serialport1.Close();
+                CommunicationReady = false;
+                OPEN.Text = "OPEN";
+                return;
+            }
+            try
+            {
+                serialport1.PortName = comboBox1.Text;
+                serialport1.StopBits = (StopBits)int.Parse(comboBox3.Text);
+                serialport1.Open();
+            }
+            catch
+            {
+                UpdateControl(SMSG, ComportOpenNG + comboBox1.Text);
+                return;
+            }
+            OPEN.Text = "CLOSE";
+            timermode = 2;
+            Time_counter = 0;
+            timer1.Enabled = true;
+        }
+        #endregion
+        #region timer1
+        /// <summary>
+        /// Mono never raises DataReceived, so the answers are read here: once readbuff bytes have
+        /// arrived they are handled by bmode and timermode. Time_counter counts the ticks of one
+        /// operation.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            if (timermode == 0)
+                Time_counter = 0;
+            else
+                Time_counter++;
+            switch (timermode)
+            {
+                case 2:     // read the module: the name first, asked again each second without an answer
+                    if (Time_counter == 1 || Time_counter > 10)
+                    {
+                        Time_counter = 1;
+                        b_productparameter = true;
+                        bmode = 2;
+                        readbuff = 32;
+                        serialport1.DiscardInBuffer();
+                        serialport1.Write(new byte[] { 0xFA }, 0, 1);
+                    }
+                    break;
+            }
+            if (readbuff == 0 || serialport1.BytesToRead < readbuff)
+                return;
+            byte[] buff = new byte[readbuff];
+            serialport1.Read(buff, 0, readbuff);
+            if (bmode == 2 && timermode == 2)
+            {
+                if (b_productparameter)
+                {
+                    string name = Encoding.ASCII.GetString(buff).TrimEnd('\0');
+                    DeviceNameText(DeviceName, name);
+                    str_ProductID = name.Substring(name.IndexOf('-') + 1);
+                    b_productparameter = false;
+                    Time_counter = 1;
+                    serialport1.Write(new byte[] { 0xFB }, 0, 1);
+                }
+                else
+                {
+                    Array.Copy(buff, R_SettingParameter, 32);
+                    CommunicationReady = true;
+                    timermode = 0;
+                }
             }
         }
         #endregion

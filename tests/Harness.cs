@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -60,9 +64,77 @@ namespace RD232H_Utility.Tests
             return until();
         }
 
+        /// <summary>
+        /// Opens a pty pair (socat) whose far end the test plays, and presses OPEN on the near end as
+        /// a user does after REFRESH.
+        /// </summary>
+        public void Open()
+        {
+            string port = Path.Combine(Path.GetTempPath(), "rd232h-" + Guid.NewGuid().ToString("N"));
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + port + " -")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            });
+            Stream far = socat.StandardOutput.BaseStream;
+            new Thread(() =>
+            {
+                int b;
+                while ((b = far.ReadByte()) >= 0)
+                    lock (received)
+                        received.Add((byte)b);
+            }) { IsBackground = true }.Start();
+            Assert.True(Pump(() => File.Exists(port)));
+            Call("REFRESH_Click");
+            Get<ComboBox>("comboBox1").Text = port;
+            Call("OPEN_Click");
+            Assert.True(Get<System.IO.Ports.SerialPort>("serialport1").IsOpen);
+        }
+
+        /// <summary>Opens the port and answers the module read as a module of this product does.</summary>
+        public void OpenModule(string product, int kHz)
+        {
+            Open();
+            Assert.Equal(new byte[] { 0xFA }, Receive(1));
+            Send(System.Text.Encoding.ASCII.GetBytes(("Module-" + product).PadRight(32, '\0')));
+            Assert.Equal(new byte[] { 0xFB }, Receive(1));
+            byte[] settings = new byte[32];
+            settings[0] = 0xFE;
+            settings[7] = (byte)(kHz >> 16);
+            settings[8] = (byte)(kHz >> 8);
+            settings[9] = (byte)kHz;
+            Send(settings);
+            Assert.True(Pump(() => Get<bool>("CommunicationReady")));
+        }
+
+        /// <summary>What the far end has received since the last call, once it holds count bytes.</summary>
+        public byte[] Receive(int count, int ms = 3000)
+        {
+            Pump(() => { lock (received) return received.Count >= count; }, ms);
+            lock (received)
+            {
+                byte[] data = received.ToArray();
+                received.Clear();
+                return data;
+            }
+        }
+
+        /// <summary>The far end writes to the line.</summary>
+        public void Send(params byte[] data)
+        {
+            socat.StandardInput.BaseStream.Write(data, 0, data.Length);
+            socat.StandardInput.BaseStream.Flush();
+        }
+
+        Process socat;
+        readonly List<byte> received = new List<byte>();
+
         public virtual void Dispose()
         {
             Form.Dispose();
+            if (socat != null)
+                socat.Kill();
         }
     }
 }
