@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
@@ -48,6 +49,7 @@ namespace RD232H_Utility
         string ModeLen0 = "Mode length must be 4 or more";
         string ModeLen1 = "Mode length must be 19 or less";
         string WriteParTimeOut = "Write Parameters Time Out";
+        string WriteParOK = "Write Parameters OK";
         string CoomportNotOpen = "COM port is not open";
         string TestingString = "Testing...";
         string DataSetNG = "Data Setting NG";
@@ -577,6 +579,18 @@ namespace RD232H_Utility
                         serialport1.Write(new byte[] { 0xFA }, 0, 1);
                     }
                     break;
+                case 4:     // test item
+                    serialport1.Write(new byte[] { 0xFC, (byte)ParameterIndex }, 0, 2);
+                    timermode = 0;
+                    break;
+                case 5:     // write parameters: no answer within 3 s
+                    if (Time_counter > 30)
+                    {
+                        UpdateControl(SMSG, WriteParTimeOut);
+                        UpdateMSGCOLOR(SMSG, Color.PaleTurquoise);
+                        timermode = 0;
+                    }
+                    break;
             }
             if (readbuff == 0 || serialport1.BytesToRead < readbuff)
                 return;
@@ -599,6 +613,13 @@ namespace RD232H_Utility
                     CommunicationReady = true;
                     timermode = 0;
                 }
+            }
+            else if (bmode == 2 && timermode == 5)
+            {
+                Array.Copy(buff, R_SettingParameter, 32);
+                UpdateControl(SMSG, R_SettingParameter.SequenceEqual(sendInsideparameters) ? WriteParOK : WriteParTimeOut);
+                UpdateMSGCOLOR(SMSG, Color.PaleTurquoise);
+                timermode = 0;
             }
         }
         #endregion

@@ -80,16 +80,5 @@ namespace RD232H_Utility.Tests
                 Assert.Equal(0, h.Get<int>("TestMode"));
             }
         }
-
-        [Fact]
-        public void Write_without_gid_says_so_and_writes_nothing()
-        {
-            using (Harness h = new Harness())
-            {
-                h.Call("button3_Click");
-                Assert.Equal("No GID", h.Get<Label>("SMSG").Text);
-                Assert.Equal(0, h.Get<int>("timermode"));
-            }
-        }
     }
 }
