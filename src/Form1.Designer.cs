@@ -835,7 +835,8 @@ namespace RD232H_Utility
 			// 
 			// timer3
 			// 
-			this.timer3.Interval = 1000;
+			this.timer3.Interval = 600;
+			this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
 			// 
 			// serialport1
 			// 

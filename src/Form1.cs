@@ -75,6 +75,9 @@ namespace RD232H_Utility
             SWorkM.DataSource = SettingList(2, "Transparent", "Fixed", "Broadcast", "Custom");
             STXP.DataSource = SettingList(3, "Level 0", "Level 1", "Level 2", "Level 3", "Level 4", "Level 5", "Level 6", "Level 7");
             TESTDATA.SelectedIndex = 0;
+            Thread RunThread = new Thread(RunTeset);
+            RunThread.IsBackground = true;
+            RunThread.Start();
         }
 
         /// <summary>
@@ -593,7 +596,16 @@ namespace RD232H_Utility
                     break;
             }
             if (readbuff == 0 || serialport1.BytesToRead < readbuff)
+            {
+                // While a test runs, each TIMEOUT ms without a packet counts one loss.
+                if (bmode == 4 && bRunState && (TestTimeOut += (uint)timer1.Interval) >= ReadTimeOute)
+                {
+                    TestTimeOut = 0;
+                    rcvfailcount++;
+                    Losspacket(LossPacket, rcvfailcount.ToString());
+                }
                 return;
+            }
             byte[] buff = new byte[readbuff];
             serialport1.Read(buff, 0, readbuff);
             if (bmode == 2 && timermode == 2)
@@ -621,6 +633,38 @@ namespace RD232H_Utility
                 UpdateMSGCOLOR(SMSG, Color.PaleTurquoise);
                 timermode = 0;
             }
+            else if (bmode == 4)
+            {
+                TestTimeOut = 0;
+                byte[] recvData = TestIndex == 0 ? TestDataBaseRecv1 : TestIndex == 1 ? TestDataBaseRecv2 : new byte[146];
+                if (buff.SequenceEqual(recvData))
+                {
+                    rcvcount++;
+                    Receivepacket(ReceivePacket, rcvcount.ToString());
+                }
+                else
+                {
+                    rcvfailcount++;
+                    Losspacket(LossPacket, rcvfailcount.ToString());
+                }
+            }
+        }
+        #endregion
+        #region timer3
+        /// <summary>
+        /// Master mode: releases RunTeset for one packet on each tick while the test runs. Once the
+        /// thread has ended the run, stops and puts RUNTEST and SMSG back.
+        /// </summary>
+        private void timer3_Tick(object sender, EventArgs e)
+        {
+            if (bRunState)
+            {
+                _pauseEvent.Set();
+                return;
+            }
+            timer3.Enabled = false;
+            RUNTEST.Text = "Run Test";
+            SMSG.BackColor = Color.PaleTurquoise;
         }
         #endregion
         #region 啟動試驗或停止試驗
