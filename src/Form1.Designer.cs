@@ -832,18 +832,12 @@ namespace RD232H_Utility
 			// timer2
 			// 
 			this.timer2.Interval = 20;
+			this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
 			// 
 			// timer3
 			// 
 			this.timer3.Interval = 600;
 			this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
-			// 
-			// serialport1
-			// 
-			// 
-			// openFileDialog1
-			// 
-			this.openFileDialog1.FileName = "openFileDialog1";
 			// 
 			// Form1
 			// 

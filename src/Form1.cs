@@ -63,6 +63,8 @@ namespace RD232H_Utility
         string ReadingNotChange = "Reading the module, try again later";
         string UpdateDataError = "Update data error: odd number of hex digits";
         string ComportOpenNG = "Cannot open ";
+        string UpdateFinished = "Update finished";
+        string UpdateTimeOut = "Update failed: no answer from the module";
         #endregion
 
         public Form1()
@@ -650,6 +652,43 @@ namespace RD232H_Utility
             }
         }
         #endregion
+        #region timer2
+        /// <summary>
+        /// Firmware update (timermode 6): once the file is read, sends byte_UpDate_Date record by
+        /// record, the next after the module's 06, with the progress in SMSG. At the end, or with no
+        /// 06 within 2 s, the module is read again.
+        /// </summary>
+        private void timer2_Tick(object sender, EventArgs e)
+        {
+            if (!b_openFile_OK)
+                return;
+            if (b_updateing)
+            {
+                if (serialport1.BytesToRead > 0 && serialport1.ReadByte() == 0x06)
+                {
+                    b_updateing = false;
+                    UpDate_Line++;
+                    UpdateControl(SMSG, (UpDate_Line * decimalTransfor).ToString("0") + " %");
+                }
+                else if (++Time_counter2 < 100)
+                    return;
+            }
+            if (!b_updateing && UpDate_Line < byte_UpDate_Date.Length)
+            {
+                serialport1.Write(byte_UpDate_Date[UpDate_Line], 0, byte_UpDate_Date[UpDate_Line].Length);
+                b_updateing = true;
+                Time_counter2 = 0;
+                return;
+            }
+            timer2.Enabled = false;
+            b_openFile_OK = false;
+            UpdateControl(SMSG, b_updateing ? UpdateTimeOut : UpdateFinished);
+            tabControl1.Enabled = true;
+            timermode = 2;
+            Time_counter = 0;
+            timer1.Enabled = true;
+        }
+        #endregion
         #region timer3
         /// <summary>
         /// Master mode: releases RunTeset for one packet on each tick while the test runs. Once the
@@ -1035,9 +1074,9 @@ namespace RD232H_Utility
                                     for (int b = 0; b < Counter - 2; b++)
                                     {
                                         byte[] bytes_Num = { byte_UpDate_Date[b][3], byte_UpDate_Date[b][2] };
-                                        Int16 Num = BitConverter.ToInt16(bytes_Num, 0);
+                                        UInt16 Num = BitConverter.ToUInt16(bytes_Num, 0);
                                         bytes_Num = new byte[2] { byte_UpDate_Date[b + 1][3], byte_UpDate_Date[b + 1][2] };
-                                        Int16 Num1 = BitConverter.ToInt16(bytes_Num, 0);
+                                        UInt16 Num1 = BitConverter.ToUInt16(bytes_Num, 0);
                                         if (Num > Num1)
                                         {
                                             byte[] Num2 = byte_UpDate_Date[b];
