@@ -31,11 +31,6 @@ namespace RD232H_Utility.Tests
             return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
         }
 
-        public void Set(string name, object value)
-        {
-            typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, value);
-        }
-
         public void Call(string handler, EventArgs e = null)
         {
             typeof(Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { Form, e ?? EventArgs.Empty });
@@ -130,7 +125,7 @@ namespace RD232H_Utility.Tests
         Process socat;
         readonly List<byte> received = new List<byte>();
 
-        public virtual void Dispose()
+        public void Dispose()
         {
             Form.Dispose();
             if (socat != null)
