@@ -57,7 +57,7 @@ namespace RD232H_Utility
         string CommNGNoTesting = "Communication is not ready, do not test";
         string TestingFreqNG = "This test item is not in the module's frequency band";
         string FileNameError = "Unknown product, the file name cannot be checked";
-        string FileEndError = "The file does not end with an end-of-file record";
+        string FileEndError = "The file is not a HEX file ending with an end-of-file record";
         string FileTypeError = "The file is not for this product";
         string FileNotSelect = "No file selected";
         string ReadingNotChange = "Reading the module, try again later";
@@ -180,11 +180,11 @@ namespace RD232H_Utility
                 F_max = 436;
                 F_min = 432;
             }
-            // An empty frequency only shows a message and does not return. Bytes 7 to 9 then keep
-            // whatever they last held, and the frame is still sent.
+            // An empty frequency stops the write, as bytes 7 to 9 would keep whatever they last held.
             if (string.IsNullOrEmpty(sWF))
             {
                 UpdateControl(SMSG, "No Working Frequency");
+                return;
             }
             else
             {
@@ -256,61 +256,69 @@ namespace RD232H_Utility
             //Byte 12 ~ Byte 32
             if (SWorkM.SelectedIndex == 3)
             {
-                // The custom length must be 4 to 19. This matches the 19 bytes, indices 13 to 31,
-                // filled below. byte.Parse throws on text that is empty or not numeric.
-                byte Mode_len = byte.Parse(MODE_LENGTH.Text);
-                if (Mode_len < 4)
+                try
                 {
-                    MessageBox.Show(ModeLen0);
+                    // The custom length must be 4 to 19. This matches the 19 bytes, indices 13 to 31,
+                    // filled below.
+                    byte Mode_len = byte.Parse(MODE_LENGTH.Text);
+                    if (Mode_len < 4)
+                    {
+                        MessageBox.Show(ModeLen0);
+                        return;
+                    }
+                    if (Mode_len > 19)
+                    {
+                        MessageBox.Show(ModeLen1);
+                        return;
+                    }
+                    string sWM = "";
+                    sendInsideparameters[12] = Mode_len;
+                    sWM = BYTE14.Text;
+                    // All 19 custom bytes are parsed whatever the length value, so every box must hold
+                    // valid hex. Text that does not parse stops the write.
+                    sendInsideparameters[13] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE15.Text;
+                    sendInsideparameters[14] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE16.Text;
+                    sendInsideparameters[15] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE17.Text;
+                    sendInsideparameters[16] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE18.Text;
+                    sendInsideparameters[17] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE19.Text;
+                    sendInsideparameters[18] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE20.Text;
+                    sendInsideparameters[19] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE21.Text;
+                    sendInsideparameters[20] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE22.Text;
+                    sendInsideparameters[21] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE23.Text;
+                    sendInsideparameters[22] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE24.Text;
+                    sendInsideparameters[23] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE25.Text;
+                    sendInsideparameters[24] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE26.Text;
+                    sendInsideparameters[25] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE27.Text;
+                    sendInsideparameters[26] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE28.Text;
+                    sendInsideparameters[27] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE29.Text;
+                    sendInsideparameters[28] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE30.Text;
+                    sendInsideparameters[29] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE31.Text;
+                    sendInsideparameters[30] = (byte)Convert.ToByte(sWM, 16);
+                    sWM = BYTE32.Text;
+                    sendInsideparameters[31] = (byte)Convert.ToByte(sWM, 16);
+                }
+                catch
+                {
+                    UpdateControl(SMSG, DataSetNG);
                     return;
                 }
-                if (Mode_len > 19)
-                {
-                    MessageBox.Show(ModeLen1);
-                    return;
-                }
-                string sWM = "";
-                sendInsideparameters[12] = Mode_len;
-                sWM = BYTE14.Text;
-                // All 19 custom bytes are parsed whatever the length value, so every box must hold
-                // valid hex.
-                sendInsideparameters[13] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE15.Text;
-                sendInsideparameters[14] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE16.Text;
-                sendInsideparameters[15] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE17.Text;
-                sendInsideparameters[16] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE18.Text;
-                sendInsideparameters[17] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE19.Text;
-                sendInsideparameters[18] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE20.Text;
-                sendInsideparameters[19] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE21.Text;
-                sendInsideparameters[20] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE22.Text;
-                sendInsideparameters[21] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE23.Text;
-                sendInsideparameters[22] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE24.Text;
-                sendInsideparameters[23] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE25.Text;
-                sendInsideparameters[24] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE26.Text;
-                sendInsideparameters[25] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE27.Text;
-                sendInsideparameters[26] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE28.Text;
-                sendInsideparameters[27] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE29.Text;
-                sendInsideparameters[28] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE30.Text;
-                sendInsideparameters[29] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE31.Text;
-                sendInsideparameters[30] = (byte)Convert.ToByte(sWM, 16);
-                sWM = BYTE32.Text;
-                sendInsideparameters[31] = (byte)Convert.ToByte(sWM, 16);
             }
             //==========================================================================
             if (serialport1.IsOpen)
@@ -723,8 +731,12 @@ namespace RD232H_Utility
                 {
                     serialport1.DiscardInBuffer();
                     serialport1.DiscardOutBuffer();
-                    // uint.Parse throws on empty or negative text in TIMEOUT or RETRY.
-                    ReadTimeOute = uint.Parse(TIMEOUT.Text);
+                    // Empty or negative text in TIMEOUT or RETRY refuses the start.
+                    if (!uint.TryParse(TIMEOUT.Text, out ReadTimeOute) || !uint.TryParse(RETRY.Text, out _))
+                    {
+                        SMSG.Text = DataSetNG;                  //Data Setting NG
+                        return;
+                    }
                     rcvcount = 0;
                     sendcount = 0;
                     rcvfailcount = 0;
@@ -751,7 +763,7 @@ namespace RD232H_Utility
                 }
                 else
                 {
-                    TestCounter = uint.Parse(RETRY.Text);
+                    uint.TryParse(RETRY.Text, out TestCounter);
                     if ((timermode != 0) && !bRunState)
                         SMSG.Text = DataSetNG;                  //Data Setting NG
                     else
@@ -829,7 +841,8 @@ namespace RD232H_Utility
                     }
                     catch
                     {
-                        TestCounter--;
+                        if (TestCounter > 0)
+                            TestCounter--;
                         sendfailcount++;
                         Losspacket(LossPacket, sendfailcount.ToString());
                         if (TestCounter == 0)
@@ -976,7 +989,7 @@ namespace RD232H_Utility
         {
             if (this.InvokeRequired)
             {
-                UpdateControlCallback d = new UpdateControlCallback(DeviceNameText);
+                UpdateEnabledCallback d = new UpdateEnabledCallback(DeviceNameText);
                 this.Invoke(d, new object[] { DeviceName, value });
             }
             else
@@ -1009,13 +1022,14 @@ namespace RD232H_Utility
                         {
                             // For 925/434 modules, characters 7 to 9 of the file name must equal
                             // the product ID, but only for names longer than ten characters. For
-                            // 9M2W/9MW5 it is characters 4 to 7, and a shorter name throws.
+                            // 9M2W/9MW5 it is characters 4 to 7, for names longer than seven.
                             if (str_UpdateFile.Length > 10)
                                 str_UpdateFile = str_UpdateFile[7].ToString() + str_UpdateFile[8].ToString() + str_UpdateFile[9].ToString();
                         }
                         else if(str_ProductID == "9M2W" || str_ProductID == "9MW5")
                         {
-                            str_UpdateFile = "" + str_UpdateFile[4].ToString() + str_UpdateFile[5].ToString() + str_UpdateFile[6].ToString() + str_UpdateFile[7].ToString();
+                            if (str_UpdateFile.Length > 7)
+                                str_UpdateFile = "" + str_UpdateFile[4].ToString() + str_UpdateFile[5].ToString() + str_UpdateFile[6].ToString() + str_UpdateFile[7].ToString();
                         }
                         else{
                             Time_counter2 = 0;
@@ -1043,6 +1057,7 @@ namespace RD232H_Utility
                             int i = 0;
                             // The file is opened a second time because the first reader was
                             // consumed by counting lines.
+                            str.Close();
                             str = new StreamReader(openFileDialog1.FileName);
                             while ((n = str.ReadLine()) != null)
                             {
@@ -1055,15 +1070,15 @@ namespace RD232H_Utility
                             {
                                 string str_UpDate_Date = UpDate_Date[j];
                                 // Each line must contain ':' followed by hex, as in Intel HEX. A
-                                // line without ':' throws at word[1].
+                                // line without ':' gives a record of the colon alone.
                                 string[] word = str_UpDate_Date.Split(new Char[] { ':' });
-                                byte[] str_byte_UpDate_Date = GetBytes(word[1]);
+                                byte[] str_byte_UpDate_Date = GetBytes(word.Length > 1 ? word[1] : "");
                                 byte_UpDate_Date[j] = str_byte_UpDate_Date;
                             }
                             // Index 4 is the record type, because GetBytes puts the colon at index
                             // 0. Type 1 is the Intel HEX end-of-file record, so the last line must
-                            // be one.
-                            if (byte_UpDate_Date[Counter - 1][4] == 1)
+                            // be one, and every record must reach its type.
+                            if (Counter > 0 && byte_UpDate_Date.All(r => r.Length > 4) && byte_UpDate_Date[Counter - 1][4] == 1)
                             {
                                 // This bubble sort orders the data records by the 16-bit address
                                 // in indices 2 and 3. The bytes are swapped because the file is

@@ -53,13 +53,16 @@ namespace RD232H_Utility.Tests
         }
 
         [Fact]
-        public void Stop_during_a_master_test_sends_no_further_packet()
+        public void Stop_during_a_master_test_and_a_start_without_retry_send_no_further_packet()
         {
             using (Harness h = Start("MasterMode", "1000", "10"))
             {
                 Assert.Equal(146, h.Receive(146).Length);
+                h.Get<TextBox>("RETRY").Text = "";
                 h.Call("RUNTEST_Click");
                 Assert.Equal("Run Test", h.Get<Button>("RUNTEST").Text);
+                h.Call("RUNTEST_Click");
+                Assert.Equal("Data Setting NG", h.Get<Label>("SMSG").Text);
                 Assert.Empty(h.Receive(1, 1500));
             }
         }

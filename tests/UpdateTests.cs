@@ -11,17 +11,24 @@ namespace RD232H_Utility.Tests
     {
         /// <summary>
         /// Presses UpDate and answers the modal file dialog as a user does: types the file's name
-        /// and presses Open, or presses Cancel when the name is null.
+        /// and presses Open, or presses Cancel when the name is null. A message after it gets OK.
         /// </summary>
         static void Update(Harness h, string file)
         {
             Timer answer = new Timer { Interval = 500 };
+            Form last = null;
             answer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is Form1));
-                if (dialog == null)
+                if (dialog == null || dialog == last)
                     return;
-                answer.Stop();
+                last = dialog;
+                Button ok = Controls(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                if (ok != null)
+                {
+                    ok.PerformClick();
+                    return;
+                }
                 if (file != null)
                     Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                 Controls(dialog).OfType<Button>().First(b => b.Text == (file != null ? "Open" : "Cancel")).PerformClick();
@@ -57,6 +64,20 @@ namespace RD232H_Utility.Tests
                 Assert.Equal(new byte[] { 0xFA }, h.Receive(1));
                 Assert.Contains("100 %", messages);
                 Assert.Equal("Update finished", h.Get<Label>("SMSG").Text);
+            }
+        }
+
+        [Fact]
+        public void Update_refuses_an_empty_file_and_reads_the_module_again()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "fwimage925.hex");
+            File.WriteAllText(file, "");
+            using (Harness h = new Harness())
+            {
+                h.OpenModule("925", 915000);
+                Update(h, file);
+                Assert.True(h.Get<TabControl>("tabControl1").Enabled);
+                Assert.Equal(new byte[] { 0xFA }, h.Receive(1, 1500));
             }
         }
 

@@ -56,6 +56,14 @@ namespace RD232H_Utility.Tests
                 Fill(h, "1234", "05", "950.000");
                 h.Call("button3_Click");
                 Assert.Equal("Working Frequency out of the product's band", h.Get<Label>("SMSG").Text);
+                Fill(h, "1234", "05", "");
+                h.Call("button3_Click");
+                Assert.Equal("No Working Frequency", h.Get<Label>("SMSG").Text);
+                Fill(h, "1234", "05", "915.000");
+                h.Get<ComboBox>("SWorkM").SelectedIndex = 3;    // custom, its bytes left empty
+                h.Get<TextBox>("MODE_LENGTH").Text = "4";
+                h.Call("button3_Click");
+                Assert.Equal("Data Setting NG", h.Get<Label>("SMSG").Text);
                 Fill(h, "", "05", "915.000");
                 h.Call("button3_Click");
                 Assert.Equal("No GID", h.Get<Label>("SMSG").Text);
