@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
 using System.Globalization;
-using System.Resources;
 using System.Text;
 
 namespace RD232H_Utility
