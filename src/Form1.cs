@@ -24,15 +24,15 @@ namespace RD232H_Utility
         int bmode = 0;          //2: setting answer 4: test packet
         int readbuff = 0;       //bytes the answer must hold
         int Time_counter = 0, Time_counter2 = 0;
-        bool b_productparameter = false, CommunicationReady = false, b_openFile_OK = false, b_updateing = false;
+        bool b_productparameter = false, CommunicationReady = false, b_openFile_OK = false, b_updating = false;
         int TestMode = 0;       //0: master 1: slave
-        uint ReadTimeOute, TestCounter, TestIndex, ParameterIndex, TestTimeOut;
+        uint ReadTimeOut, TestCounter, TestIndex, ParameterIndex, TestTimeOut;
         uint rcvcount, sendcount, rcvfailcount, sendfailcount;
         AutoResetEvent _pauseEvent = new AutoResetEvent(false);
         int UpDate_Line = 0;
-        float decimalTransfor;
-        string[] UpDate_Date;
-        byte[][] byte_UpDate_Date;
+        float percentPerLine;
+        string[] UpDate_Data;
+        byte[][] byte_UpDate_Data;
         // The far module returns a packet unchanged, so each Recv array holds its Send array's bytes.
         static byte[] TestDataBaseSend1 = TestData(0x00, 1), TestDataBaseRecv1 = TestData(0x00, 1);
         static byte[] TestDataBaseSend2 = TestData(0x91, -1), TestDataBaseRecv2 = TestData(0x91, -1);
@@ -49,7 +49,7 @@ namespace RD232H_Utility
         string ModeLen1 = "Mode length must be 19 or less";
         string WriteParTimeOut = "Write Parameters Time Out";
         string WriteParOK = "Write Parameters OK";
-        string CoomportNotOpen = "COM port is not open";
+        string ComportNotOpen = "COM port is not open";
         string TestingString = "Testing...";
         string DataSetNG = "Data Setting NG";
         string CloseTestMode = "Close Test Mode";
@@ -76,7 +76,7 @@ namespace RD232H_Utility
             SWorkM.DataSource = SettingList(2, "Transparent", "Fixed", "Broadcast", "Custom");
             STXP.DataSource = SettingList(3, "Level 0", "Level 1", "Level 2", "Level 3", "Level 4", "Level 5", "Level 6", "Level 7");
             TESTDATA.SelectedIndex = 0;
-            Thread RunThread = new Thread(RunTeset);
+            Thread RunThread = new Thread(RunTest);
             RunThread.IsBackground = true;
             RunThread.Start();
         }
@@ -166,7 +166,7 @@ namespace RD232H_Utility
             sendInsideparameters[6] = (byte)Convert.ToByte(stmp1, 2);
             //============================================
             //Byte 6 ~ Byte 10======================================================
-            //Working freuency
+            //Working frequency
             string sWF = SWF.Text;
             int F_max = 0, F_min = 0;
             if (str_ProductID == "925" || str_ProductID == "9MW5" || str_ProductID == "9M2W")
@@ -345,7 +345,7 @@ namespace RD232H_Utility
             }
             else
             {
-                UpdateControl(SMSG, CoomportNotOpen);
+                UpdateControl(SMSG, ComportNotOpen);
             }
         }
         #endregion
@@ -607,7 +607,7 @@ namespace RD232H_Utility
             if (readbuff == 0 || serialport1.BytesToRead < readbuff)
             {
                 // While a test runs, each TIMEOUT ms without a packet counts one loss.
-                if (bmode == 4 && bRunState && (TestTimeOut += (uint)timer1.Interval) >= ReadTimeOute)
+                if (bmode == 4 && bRunState && (TestTimeOut += (uint)timer1.Interval) >= ReadTimeOut)
                 {
                     TestTimeOut = 0;
                     rcvfailcount++;
@@ -661,7 +661,7 @@ namespace RD232H_Utility
         #endregion
         #region timer2
         /// <summary>
-        /// Firmware update (timermode 6): once the file is read, sends byte_UpDate_Date record by
+        /// Firmware update (timermode 6): once the file is read, sends byte_UpDate_Data record by
         /// record, the next after the module's 06, with the progress in SMSG. At the end, or with no
         /// 06 within 2 s, the module is read again.
         /// </summary>
@@ -669,27 +669,27 @@ namespace RD232H_Utility
         {
             if (!b_openFile_OK)
                 return;
-            if (b_updateing)
+            if (b_updating)
             {
                 if (serialport1.BytesToRead > 0 && serialport1.ReadByte() == 0x06)
                 {
-                    b_updateing = false;
+                    b_updating = false;
                     UpDate_Line++;
-                    UpdateControl(SMSG, (UpDate_Line * decimalTransfor).ToString("0") + " %");
+                    UpdateControl(SMSG, (UpDate_Line * percentPerLine).ToString("0") + " %");
                 }
                 else if (++Time_counter2 < 100)
                     return;
             }
-            if (!b_updateing && UpDate_Line < byte_UpDate_Date.Length)
+            if (!b_updating && UpDate_Line < byte_UpDate_Data.Length)
             {
-                serialport1.Write(byte_UpDate_Date[UpDate_Line], 0, byte_UpDate_Date[UpDate_Line].Length);
-                b_updateing = true;
+                serialport1.Write(byte_UpDate_Data[UpDate_Line], 0, byte_UpDate_Data[UpDate_Line].Length);
+                b_updating = true;
                 Time_counter2 = 0;
                 return;
             }
             timer2.Enabled = false;
             b_openFile_OK = false;
-            UpdateControl(SMSG, b_updateing ? UpdateTimeOut : UpdateFinished);
+            UpdateControl(SMSG, b_updating ? UpdateTimeOut : UpdateFinished);
             tabControl1.Enabled = true;
             timermode = 2;
             Time_counter = 0;
@@ -698,7 +698,7 @@ namespace RD232H_Utility
         #endregion
         #region timer3
         /// <summary>
-        /// Master mode: releases RunTeset for one packet on each tick while the test runs. Once the
+        /// Master mode: releases RunTest for one packet on each tick while the test runs. Once the
         /// thread has ended the run, stops and puts RUNTEST and SMSG back.
         /// </summary>
         private void timer3_Tick(object sender, EventArgs e)
@@ -731,7 +731,7 @@ namespace RD232H_Utility
                     serialport1.DiscardInBuffer();
                     serialport1.DiscardOutBuffer();
                     // Empty or negative text in TIMEOUT or RETRY refuses the start.
-                    if (!uint.TryParse(TIMEOUT.Text, out ReadTimeOute) || !uint.TryParse(RETRY.Text, out _))
+                    if (!uint.TryParse(TIMEOUT.Text, out ReadTimeOut) || !uint.TryParse(RETRY.Text, out _))
                     {
                         SMSG.Text = DataSetNG;                  //Data Setting NG
                         return;
@@ -757,7 +757,7 @@ namespace RD232H_Utility
                         timer3.Enabled = true;
                     }
                     bmode = 4;                                  //將bmode設為4
-                    // 146 matches the size of the test packets sent and received in RunTeset.
+                    // 146 matches the size of the test packets sent and received in RunTest.
                     readbuff = 146;                             //將readbuff設為146
                 }
                 else
@@ -789,7 +789,7 @@ namespace RD232H_Utility
         /// <summary>
         /// start test  & start testing
         /// </summary>
-        private void RunTeset()
+        private void RunTest()
         {
             // The loop runs until bRunThread is set. Between tests it blocks on _pauseEvent, which
             // is reset when the counter runs out.
@@ -984,7 +984,7 @@ namespace RD232H_Utility
                 DeviceName.Text = str;
             }
         }
-        private void DeviceNameText(Control tabControl1, bool value)
+        private void DeviceNameText(Control DeviceName, bool value)
         {
             if (this.InvokeRequired)
             {
@@ -1011,12 +1011,12 @@ namespace RD232H_Utility
                     Time_counter2 = 0;
                     timer2.Enabled = true;
                     b_openFile_OK = false;
-                    b_updateing = false;
+                    b_updating = false;
                     openFileDialog1.Filter = "更新檔(*.hex)|*.HEX|(所有檔案(*.*)|*.*";
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         string str_UpdateFile = System.IO.Path.GetFileName(openFileDialog1.FileName);
-                        string str_CompareProductFieName = str_ProductID;
+                        string str_CompareProductFileName = str_ProductID;
                         if (str_ProductID == "925" || str_ProductID == "434")
                         {
                             // For 925/434 modules, characters 7 to 9 of the file name must equal
@@ -1040,7 +1040,7 @@ namespace RD232H_Utility
                             timer1.Enabled = true;
                             return;
                         }
-                        if (str_UpdateFile == str_CompareProductFieName)
+                        if (str_UpdateFile == str_CompareProductFileName)
                         {
                             tabControl1.Enabled = false;
                             StreamReader str = new StreamReader(openFileDialog1.FileName);
@@ -1051,8 +1051,8 @@ namespace RD232H_Utility
                             }
                             // This is the percent of progress per line. For example 200 lines
                             // gives 0.5.
-                            decimalTransfor = 100.000F / Counter;
-                            UpDate_Date = new string[Counter];
+                            percentPerLine = 100.000F / Counter;
+                            UpDate_Data = new string[Counter];
                             int i = 0;
                             // The file is opened a second time because the first reader was
                             // consumed by counting lines.
@@ -1060,24 +1060,24 @@ namespace RD232H_Utility
                             str = new StreamReader(openFileDialog1.FileName);
                             while ((n = str.ReadLine()) != null)
                             {
-                                UpDate_Date[i] = n;
+                                UpDate_Data[i] = n;
                                 i++;
                             }
                             str.Close();
-                            byte_UpDate_Date = new byte[Counter][];
+                            byte_UpDate_Data = new byte[Counter][];
                             for (int j = 0; j < Counter; j++)
                             {
-                                string str_UpDate_Date = UpDate_Date[j];
+                                string str_UpDate_Data = UpDate_Data[j];
                                 // Each line must contain ':' followed by hex, as in Intel HEX. A
                                 // line without ':' gives a record of the colon alone.
-                                string[] word = str_UpDate_Date.Split(new Char[] { ':' });
-                                byte[] str_byte_UpDate_Date = GetBytes(word.Length > 1 ? word[1] : "");
-                                byte_UpDate_Date[j] = str_byte_UpDate_Date;
+                                string[] word = str_UpDate_Data.Split(new Char[] { ':' });
+                                byte[] str_byte_UpDate_Data = GetBytes(word.Length > 1 ? word[1] : "");
+                                byte_UpDate_Data[j] = str_byte_UpDate_Data;
                             }
                             // Index 4 is the record type, because GetBytes puts the colon at index
                             // 0. Type 1 is the Intel HEX end-of-file record, so the last line must
                             // be one, and every record must reach its type.
-                            if (Counter > 0 && byte_UpDate_Date.All(r => r.Length > 4) && byte_UpDate_Date[Counter - 1][4] == 1)
+                            if (Counter > 0 && byte_UpDate_Data.All(r => r.Length > 4) && byte_UpDate_Data[Counter - 1][4] == 1)
                             {
                                 // This bubble sort orders the data records by the 16-bit address
                                 // in indices 2 and 3. The bytes are swapped because the file is
@@ -1087,15 +1087,15 @@ namespace RD232H_Utility
                                 {
                                     for (int b = 0; b < Counter - 2; b++)
                                     {
-                                        byte[] bytes_Num = { byte_UpDate_Date[b][3], byte_UpDate_Date[b][2] };
+                                        byte[] bytes_Num = { byte_UpDate_Data[b][3], byte_UpDate_Data[b][2] };
                                         UInt16 Num = BitConverter.ToUInt16(bytes_Num, 0);
-                                        bytes_Num = new byte[2] { byte_UpDate_Date[b + 1][3], byte_UpDate_Date[b + 1][2] };
+                                        bytes_Num = new byte[2] { byte_UpDate_Data[b + 1][3], byte_UpDate_Data[b + 1][2] };
                                         UInt16 Num1 = BitConverter.ToUInt16(bytes_Num, 0);
                                         if (Num > Num1)
                                         {
-                                            byte[] Num2 = byte_UpDate_Date[b];
-                                            byte_UpDate_Date[b] = byte_UpDate_Date[b + 1];
-                                            byte_UpDate_Date[b + 1] = Num2;
+                                            byte[] record = byte_UpDate_Data[b];
+                                            byte_UpDate_Data[b] = byte_UpDate_Data[b + 1];
+                                            byte_UpDate_Data[b + 1] = record;
                                         }
                                     }
                                 }
@@ -1138,7 +1138,7 @@ namespace RD232H_Utility
                     UpdateControl(SMSG, ReadingNotChange);
             }
             else
-                UpdateControl(SMSG, CoomportNotOpen);
+                UpdateControl(SMSG, ComportNotOpen);
         }
         private byte[] GetBytes(string hexString)
         {
