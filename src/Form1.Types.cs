@@ -23,6 +23,6 @@ namespace RD232H_Utility
 		private delegate void UpdateColorCallback(Control c, Color RGB);		// 컨트롤의 배경색을 원하는 색으로 변경(EX: 에러현상           위험)
 		private delegate void UpdateControlCallback(Control c, string str);	// Control의 text/index를 변경하게 해주는함수 (MulitThread를 통해서 제어하기위함)		
 		private delegate void UpdateEnabledCallback(Control c, bool value);
-		private delegate void lbCallBack(System.Windows.Forms.Label Msg, string value);
+		private delegate void lbCallBack(Label Msg, string value);
 	}
 }

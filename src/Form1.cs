@@ -125,7 +125,7 @@ namespace RD232H_Utility
             // parsed as base 2. For example "1" + "1" + "00" + "0011" gives 11000011 = 0xC3. The
             // "00" keeps bits 3 and 2 zero, so the baud value fills the low bits that are later
             // masked with 0x07.
-            sendInsideparameters[1] = (byte)Convert.ToByte(stmp, 2);
+            sendInsideparameters[1] = Convert.ToByte(stmp, 2);
             //=============================================================
 
             //byte 2 & 3 =================================================
@@ -141,8 +141,8 @@ namespace RD232H_Utility
                 return;
             }
             //turn the sGID
-            sendInsideparameters[2] = (byte)Convert.ToByte(sGID[0].ToString() + sGID[1].ToString(), 16);
-            sendInsideparameters[3] = (byte)Convert.ToByte(sGID[2].ToString() + sGID[3].ToString(), 16);
+            sendInsideparameters[2] = Convert.ToByte(sGID[0].ToString() + sGID[1].ToString(), 16);
+            sendInsideparameters[3] = Convert.ToByte(sGID[2].ToString() + sGID[3].ToString(), 16);
             //==================================================================
 
             //byte 4 ================================
@@ -157,13 +157,13 @@ namespace RD232H_Utility
                 UpdateControl(SMSG, ErrorSID);
                 return;
             }
-            sendInsideparameters[4] = (byte)Convert.ToByte(sSID, 16);
+            sendInsideparameters[4] = Convert.ToByte(sSID, 16);
             //=======================================================
             //byte 5 ========================================
             string stmp1 = "00000" + STRATE.SelectedValue.ToString();
             // The five leading zeros pad the rate bits to a full byte. Only the low three bits are
             // compared with the baud rate below.
-            sendInsideparameters[6] = (byte)Convert.ToByte(stmp1, 2);
+            sendInsideparameters[6] = Convert.ToByte(stmp1, 2);
             //============================================
             //Byte 6 ~ Byte 10======================================================
             //Working frequency
@@ -218,9 +218,9 @@ namespace RD232H_Utility
                 else if (sWF.Length == 5)
                     sWF = "0" + sWF;
 
-                sendInsideparameters[7] = (byte)Convert.ToByte(sWF[0].ToString() + sWF[1].ToString(), 16);
-                sendInsideparameters[8] = (byte)Convert.ToByte(sWF[2].ToString() + sWF[3].ToString(), 16);
-                sendInsideparameters[9] = (byte)Convert.ToByte(sWF[4].ToString() + sWF[5].ToString(), 16);
+                sendInsideparameters[7] = Convert.ToByte(sWF[0].ToString() + sWF[1].ToString(), 16);
+                sendInsideparameters[8] = Convert.ToByte(sWF[2].ToString() + sWF[3].ToString(), 16);
+                sendInsideparameters[9] = Convert.ToByte(sWF[4].ToString() + sWF[5].ToString(), 16);
                 // The range check runs after the bytes are stored. The return still stops the
                 // frame from being sent. An unknown product ID leaves both bounds at 0, so any
                 // nonzero frequency is rejected.
@@ -235,10 +235,10 @@ namespace RD232H_Utility
             //===========================================================
             //Byte 11 =================================================
             string stmp2 = SWorkM.SelectedValue.ToString() + "000" + STXP.SelectedValue.ToString();
-            sendInsideparameters[10] = (byte)Convert.ToByte(stmp2, 2);
+            sendInsideparameters[10] = Convert.ToByte(stmp2, 2);
             //===========================================================
-            byte t_rate = (byte)Convert.ToByte(sendInsideparameters[1] & 0x07);
-            byte w_rate = (byte)Convert.ToByte(sendInsideparameters[6] & 0x07);
+            byte t_rate = Convert.ToByte(sendInsideparameters[1] & 0x07);
+            byte w_rate = Convert.ToByte(sendInsideparameters[6] & 0x07);
             if (w_rate < t_rate)
             {
                 DialogResult result = MessageBox.Show(TransferFreqCheck, TransferFreqOver, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -275,43 +275,43 @@ namespace RD232H_Utility
                     sWM = BYTE14.Text;
                     // All 19 custom bytes are parsed whatever the length value, so every box must hold
                     // valid hex. Text that does not parse stops the write.
-                    sendInsideparameters[13] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[13] = Convert.ToByte(sWM, 16);
                     sWM = BYTE15.Text;
-                    sendInsideparameters[14] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[14] = Convert.ToByte(sWM, 16);
                     sWM = BYTE16.Text;
-                    sendInsideparameters[15] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[15] = Convert.ToByte(sWM, 16);
                     sWM = BYTE17.Text;
-                    sendInsideparameters[16] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[16] = Convert.ToByte(sWM, 16);
                     sWM = BYTE18.Text;
-                    sendInsideparameters[17] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[17] = Convert.ToByte(sWM, 16);
                     sWM = BYTE19.Text;
-                    sendInsideparameters[18] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[18] = Convert.ToByte(sWM, 16);
                     sWM = BYTE20.Text;
-                    sendInsideparameters[19] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[19] = Convert.ToByte(sWM, 16);
                     sWM = BYTE21.Text;
-                    sendInsideparameters[20] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[20] = Convert.ToByte(sWM, 16);
                     sWM = BYTE22.Text;
-                    sendInsideparameters[21] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[21] = Convert.ToByte(sWM, 16);
                     sWM = BYTE23.Text;
-                    sendInsideparameters[22] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[22] = Convert.ToByte(sWM, 16);
                     sWM = BYTE24.Text;
-                    sendInsideparameters[23] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[23] = Convert.ToByte(sWM, 16);
                     sWM = BYTE25.Text;
-                    sendInsideparameters[24] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[24] = Convert.ToByte(sWM, 16);
                     sWM = BYTE26.Text;
-                    sendInsideparameters[25] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[25] = Convert.ToByte(sWM, 16);
                     sWM = BYTE27.Text;
-                    sendInsideparameters[26] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[26] = Convert.ToByte(sWM, 16);
                     sWM = BYTE28.Text;
-                    sendInsideparameters[27] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[27] = Convert.ToByte(sWM, 16);
                     sWM = BYTE29.Text;
-                    sendInsideparameters[28] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[28] = Convert.ToByte(sWM, 16);
                     sWM = BYTE30.Text;
-                    sendInsideparameters[29] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[29] = Convert.ToByte(sWM, 16);
                     sWM = BYTE31.Text;
-                    sendInsideparameters[30] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[30] = Convert.ToByte(sWM, 16);
                     sWM = BYTE32.Text;
-                    sendInsideparameters[31] = (byte)Convert.ToByte(sWM, 16);
+                    sendInsideparameters[31] = Convert.ToByte(sWM, 16);
                 }
                 catch
                 {
@@ -506,8 +506,7 @@ namespace RD232H_Utility
             Comparison<string> PortCompare = (name1, name2) => {
                 int Num1 = Convert.ToInt32(name1.Remove(0, 3));
                 int Num2 = Convert.ToInt32(name2.Remove(0, 3));
-                int i = Num1 - Num2;
-                return i;
+                return Num1 - Num2;
             };
             ComPortList.Sort(PortCompare);
             comboBox1.Items.AddRange(ComPortList.ToArray());
@@ -875,7 +874,7 @@ namespace RD232H_Utility
                 string FC3 = R_SettingParameter[9].ToString("X2");
                 // The three stored frequency bytes are joined big-endian and divided by 1000 to
                 // give MHz. For example 0x0D, 0xF6, 0x38 gives 915000, which is 915.000.
-                int FC = int.Parse((FC1 + FC2 + FC3), System.Globalization.NumberStyles.AllowHexSpecifier);
+                int FC = int.Parse(FC1 + FC2 + FC3, NumberStyles.AllowHexSpecifier);
                
                 decimal FCNum = decimal.Round(FC / 1000M, 3);
                 
@@ -1015,7 +1014,7 @@ namespace RD232H_Utility
                     openFileDialog1.Filter = "更新檔(*.hex)|*.HEX|(所有檔案(*.*)|*.*";
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
-                        string str_UpdateFile = System.IO.Path.GetFileName(openFileDialog1.FileName);
+                        string str_UpdateFile = Path.GetFileName(openFileDialog1.FileName);
                         string str_CompareProductFileName = str_ProductID;
                         if (str_ProductID == "925" || str_ProductID == "434")
                         {
@@ -1067,12 +1066,10 @@ namespace RD232H_Utility
                             byte_UpDate_Data = new byte[Counter][];
                             for (int j = 0; j < Counter; j++)
                             {
-                                string str_UpDate_Data = UpDate_Data[j];
                                 // Each line must contain ':' followed by hex, as in Intel HEX. A
                                 // line without ':' gives a record of the colon alone.
-                                string[] word = str_UpDate_Data.Split(new Char[] { ':' });
-                                byte[] str_byte_UpDate_Data = GetBytes(word.Length > 1 ? word[1] : "");
-                                byte_UpDate_Data[j] = str_byte_UpDate_Data;
+                                string[] word = UpDate_Data[j].Split(new Char[] { ':' });
+                                byte_UpDate_Data[j] = GetBytes(word.Length > 1 ? word[1] : "");
                             }
                             // Index 4 is the record type, because GetBytes puts the colon at index
                             // 0. Type 1 is the Intel HEX end-of-file record, so the last line must
