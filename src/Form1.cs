@@ -730,7 +730,7 @@ namespace RD232H_Utility
                     serialport1.DiscardInBuffer();
                     serialport1.DiscardOutBuffer();
                     // Empty or negative text in TIMEOUT or RETRY refuses the start.
-                    if (!uint.TryParse(TIMEOUT.Text, out ReadTimeOut) || !uint.TryParse(RETRY.Text, out _))
+                    if (!uint.TryParse(TIMEOUT.Text, out ReadTimeOut) || !uint.TryParse(RETRY.Text, out TestCounter))
                     {
                         SMSG.Text = DataSetNG;                  //Data Setting NG
                         return;
@@ -742,7 +742,6 @@ namespace RD232H_Utility
                     ReceivePacket.Text = "0";
                     LossPacket.Text = "0";
                     SendPacket.Text = "0";
-                    TestCounter = uint.Parse(RETRY.Text);
                     TestIndex = (uint)TESTDATA.SelectedIndex;
                     SMSG.Text = TestingString;                  //Testing...
                     SMSG.BackColor = Color.Red;
